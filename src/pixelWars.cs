@@ -23,13 +23,13 @@ public class pixelWars : MonoBehaviour
         leftIndex = Random.Range(0, 50);
         foreach (SpriteRenderer sprite in leftHalf)
         {
-            sprite.color = (colors[leftIndex]);
+            sprite.color = colors[leftIndex];
         }
         text[0].color = colors[leftIndex];
         rightIndex = Random.Range(0, 50);
         foreach (SpriteRenderer sprite in rightHalf)
         {
-            sprite.color = (colors[rightIndex]);
+            sprite.color = colors[rightIndex];
         }
         text[1].color = colors[rightIndex];
         Invoke("fighting", 2f);
