@@ -42,7 +42,7 @@ public class pixelWars : MonoBehaviour
         for (int i = 0; i < pixels.Length; i++)
         {
             allowedNums.Clear();
-            for (int j = 0; j < 4; j++)
+            for (int j = 0; j < directions.Count; j++)
             {
                 // Neighbours past either end count as same-team, so edge pixels flip less often;
                 // left/right offsets still wrap across row ends.
@@ -60,7 +60,7 @@ public class pixelWars : MonoBehaviour
             }
             // A pixel switches team only when the randomly picked neighbour is on the other side,
             // so more enemy neighbours mean more chance to flip.
-            index = Random.Range(0, 4);
+            index = Random.Range(0, directions.Count);
             if (!allowedNums.Contains(index))
             {
                 // Any colour other than the left team's is treated as right, including when both
